@@ -153,5 +153,6 @@ namespace SyreTec
     public virtual extern void FireNewStatus();
     [MethodImpl(MethodImplOptions.InternalCall)]
     public virtual extern bool IsAddNewStatus([In] int newVal);
+    public virtual extern event _IMaskedEvents_MaskedEventEventHandler MaskedEvent;
   }
 }

@@ -35,5 +35,7 @@ namespace SyreTec
         
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void ChangeStatusBits([In] int nSetBits, [In] int nClearBits);
+
+        public virtual extern event _IStatusEvents_StatusChangedEventHandler StatusChanged;
     }
 }
