@@ -46,11 +46,13 @@ namespace SyreTec
             mask.Initialize((int)VsaOpStatus.vsaOpStatMeasDone);
             _IStatusEvents_StatusChangedEventHandler statusChanged = bits => Console.WriteLine("status: 0x{0:X}", bits);
             _IMaskedEvents_MaskedEventEventHandler masked = (bits, under) => Console.WriteLine("masked event: 0x{0:X} under the mask: 0x{1:X}", bits, under);
-            Events<_IStatusEvents_Event>(status).StatusChanged += statusChanged;
-            Events<_IMaskedEvents_Event>(mask).MaskedEvent += masked;
+            var statusEvents = Events<_IStatusEvents_Event>(status);
+            var maskEvents = Events<_IMaskedEvents_Event>(mask);
+            statusEvents.StatusChanged += statusChanged;
+            maskEvents.MaskedEvent += masked;
             status.ChangeStatusBits((int)(VsaOpStatus.vsaOpStatMeasDone | VsaOpStatus.vsaOpStatAcquiring), 0);
-            Events<_IStatusEvents_Event>(status).StatusChanged -= statusChanged;
-            Events<_IMaskedEvents_Event>(mask).MaskedEvent -= masked;
+            statusEvents.StatusChanged -= statusChanged;
+            maskEvents.MaskedEvent -= masked;
 
             var ownMask = new VsaEventMaskClass();
             ownMask.Initialize(4);

@@ -177,18 +177,35 @@ internal sealed partial class _IStateEvents_EventProvider : _IStateEvents_Event,
 		}
 	}
 
+	/// <summary>
+	/// Dispose runs this through Finalize: every sink still advised is unadvised and the connection
+	/// point released, as after the last remove. The constructor keeps the garbage collector from
+	/// running it, since the connection point's wrapper may be collected by then.
+	/// </summary>
+	~_IStateEvents_EventProvider()
+	{
+		lock (this) {
+			if (m_ConnectionPoint == null) return;
+			foreach (_IStateEvents_SinkHelper helper in m_aEventSinkHelpers) m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+			System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+			m_ConnectionPoint = null;
+			m_aEventSinkHelpers = null;
+		}
+	}
+
 	public _IStateEvents_EventProvider(object container)
 	{
 		// The cast throws InvalidCastException unless the container supports
 		// IConnectionPointContainer; passing false makes it a short weak reference that does not
 		// track resurrection.
 		m_wkConnectionPointContainer = new WeakReference((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)container, false);	
+		GC.SuppressFinalize(this);
 	}
 	
 	public void Dispose()
 	{
-		// Finalize is called through reflection on this instance, then SuppressFinalize stops the
-		// garbage collector from finalizing it again.
+		// Finalize is called through reflection on this instance and runs the destructor above;
+		// SuppressFinalize, as in the constructor, keeps the garbage collector from running it.
 		typeof(object).GetMethod("Finalize", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(this, null);
 		GC.SuppressFinalize(this);
 	}
@@ -280,9 +297,26 @@ internal sealed partial class _IStatusEvents_EventProvider : _IStatusEvents_Even
 		}
 	}
 
+	/// <summary>
+	/// Dispose runs this through Finalize: every sink still advised is unadvised and the connection
+	/// point released, as after the last remove. The constructor keeps the garbage collector from
+	/// running it, since the connection point's wrapper may be collected by then.
+	/// </summary>
+	~_IStatusEvents_EventProvider()
+	{
+		lock (this) {
+			if (m_ConnectionPoint == null) return;
+			foreach (_IStatusEvents_SinkHelper helper in m_aEventSinkHelpers) m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+			System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+			m_ConnectionPoint = null;
+			m_aEventSinkHelpers = null;
+		}
+	}
+
 	public _IStatusEvents_EventProvider(object container)
 	{
 		m_wkConnectionPointContainer = new WeakReference((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)container, false);	
+		GC.SuppressFinalize(this);
 	}
 
 	public void Dispose()
@@ -377,9 +411,26 @@ internal sealed partial class _IMaskedEvents_EventProvider : _IMaskedEvents_Even
 		}
 	}
 
+	/// <summary>
+	/// Dispose runs this through Finalize: every sink still advised is unadvised and the connection
+	/// point released, as after the last remove. The constructor keeps the garbage collector from
+	/// running it, since the connection point's wrapper may be collected by then.
+	/// </summary>
+	~_IMaskedEvents_EventProvider()
+	{
+		lock (this) {
+			if (m_ConnectionPoint == null) return;
+			foreach (_IMaskedEvents_SinkHelper helper in m_aEventSinkHelpers) m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+			System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+			m_ConnectionPoint = null;
+			m_aEventSinkHelpers = null;
+		}
+	}
+
 	public _IMaskedEvents_EventProvider(object container)
 	{
 		m_wkConnectionPointContainer = new WeakReference((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)container, false);	
+		GC.SuppressFinalize(this);
 	}
 	
 	public void Dispose()

@@ -300,6 +300,7 @@ namespace SyreTec.Stubs
         {
             Item item;
             if (!items.TryGetValue(key, out item)) items[key] = item = new Item();
+            if (item.Pin.IsAllocated) item.Pin.Free();
             item.Value = value;
             item.Change = change;
             if (item.Enable) Changed(key);
@@ -668,7 +669,8 @@ namespace SyreTec.Stubs
         }
 
         /// <summary>
-        /// Pins the array item and returns the address of its first value until UnaccessPointer.
+        /// Pins the array item and returns the address of its first value until UnaccessPointer or a
+        /// new value.
         /// </summary>
         public long get_AccessPointer(string key)
         {

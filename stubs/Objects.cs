@@ -13,7 +13,7 @@ namespace SyreTec.Stubs
 {
     /// <summary>
     /// ChangeStatusBits clears nClearBits, then sets nSetBits; a change fires StatusChanged and is
-    /// handed to every event mask given out by GetEventMask.
+    /// handed to every event mask given out by GetEventMask, which starts from the status then.
     /// </summary>
     public class Status : Source, IStatus, IStatusWriter
     {
@@ -25,7 +25,11 @@ namespace SyreTec.Stubs
         public object GetEventMask()
         {
             var mask = new EventMask();
-            lock (masks) masks.Add(mask);
+            lock (masks)
+            {
+                mask.AddNewStatus(bits);
+                masks.Add(mask);
+            }
             return mask;
         }
 
@@ -46,16 +50,17 @@ namespace SyreTec.Stubs
         public void ChangeStatusBits(int nSetBits, int nClearBits)
         {
             List<_IStatusSink> given;
+            int newBits;
             lock (masks)
             {
-                int newBits = (bits & ~nClearBits) | nSetBits;
+                newBits = (bits & ~nClearBits) | nSetBits;
                 if (newBits == bits) return;
                 bits = newBits;
                 given = masks.ToList();
                 Monitor.PulseAll(masks);
             }
-            foreach (var sink in Sinks<_IStatusEvents>()) sink.StatusChanged(bits);
-            foreach (var mask in given) mask.newStatus(bits);
+            foreach (var sink in Sinks<_IStatusEvents>()) sink.StatusChanged(newBits);
+            foreach (var mask in given) mask.newStatus(newBits);
         }
     }
 
@@ -152,8 +157,11 @@ namespace SyreTec.Stubs
 
         public int RegisterActiveObject(object pUnk, string sClsId, bool bStrong)
         {
-            lock (active) active.Add(++lastHandle, pUnk);
-            return lastHandle;
+            lock (active)
+            {
+                active.Add(++lastHandle, pUnk);
+                return lastHandle;
+            }
         }
 
         public void RevokeActiveObject(int lHandle)

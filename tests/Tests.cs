@@ -119,6 +119,8 @@ namespace SyreTec.Tests
             Assert.AreEqual(new[] { "count", "gain" }, other.Keys());
             Assert.IsTrue(other.get_Protect("gain"));
 
+            state.ItemArrayDataSet("samples", 3, 2);
+            state.get_AccessPointer("samples");
             state.ItemArrayDataSet("samples", 3, 3);
             Assert.IsTrue(state.get_IsArray("samples"));
             Marshal.WriteInt32(new IntPtr(state.get_AccessPointer("samples")), 4, 9);
@@ -155,15 +157,21 @@ namespace SyreTec.Tests
         public void StatusChangesFireStatusChangedAndReachTheMasks()
         {
             var status = new VsaStatusClass();
+            status.ChangeStatusBits(0x4, 0);
             var mask = (_IStatusSink)status.GetEventMask();
-            mask.Initialize(0x4);
+            mask.Initialize(0x5);
             var seen = new List<int>();
-            Events<_IStatusEvents_Event>(status).StatusChanged += bits => seen.Add(bits);
-            Events<_IMaskedEvents_Event>(mask).MaskedEvent += (bits, masked) => seen.Add(-masked);
-            status.ChangeStatusBits(0x6, 0);
+            var statusEvents = Events<_IStatusEvents_Event>(status);
+            var maskEvents = Events<_IMaskedEvents_Event>(mask);
+            statusEvents.StatusChanged += bits => seen.Add(bits);
+            maskEvents.MaskedEvent += (bits, masked) => seen.Add(-masked);
+            status.ChangeStatusBits(0x2, 0);
             status.ChangeStatusBits(0x1, 0x2);
-            Assert.AreEqual(new[] { 0x6, -0x4, 0x5 }, seen);
-            Assert.AreEqual(0x5, status.get_ConditionTimeout(1));
+            Assert.AreEqual(new[] { 0x6, 0x5, -0x1 }, seen);
+            ((IDisposable)statusEvents).Dispose();
+            status.ChangeStatusBits(0x8, 0);
+            Assert.AreEqual(new[] { 0x6, 0x5, -0x1 }, seen);
+            Assert.AreEqual(0xD, status.get_ConditionTimeout(1));
         }
 
         [Test]
@@ -173,7 +181,8 @@ namespace SyreTec.Tests
             mask.Initialize(0x3);
             var seen = new List<int>();
             _IMaskedEvents_MaskedEventEventHandler handler = (bits, masked) => seen.Add(masked);
-            Events<_IMaskedEvents_Event>(mask).MaskedEvent += handler;
+            var events = Events<_IMaskedEvents_Event>(mask);
+            events.MaskedEvent += handler;
             mask.newStatus(0x4);
             mask.newStatus(0x5);
             Assert.IsTrue(mask.IsAddNewStatus(0x7));
@@ -271,7 +280,8 @@ namespace SyreTec.Tests
             var state = new VsaDataVectorClass();
             state.SetMarkItem("span", false, 1.0);
             var seen = new List<string>();
-            Events<_IStateEvents_Event>(state).Changed += key => seen.Add(key);
+            var events = Events<_IStateEvents_Event>(state);
+            events.Changed += key => seen.Add(key);
             state.Remove("span");
             Assert.IsEmpty(seen);
         }
