@@ -37,14 +37,14 @@ public sealed class _IStateEvents_SinkHelper : _IStateEvents {
 	/// </summary>
 	public int m_dwCookie;
 	
-	public void Changed (string a) {
+	public void Changed (string key) {
 		// The provider assigns the delegate only after Advise returns, so a callback arriving in
 		// that window finds it null and is dropped rather than throwing.
-		if (m_ChangedDelegate != null) m_ChangedDelegate(a);
+		if (m_ChangedDelegate != null) m_ChangedDelegate(key);
 	}
 	
-	public void Removed (string a) {
-		if (m_RemovedDelegate != null) m_RemovedDelegate(a);
+	public void Removed (string key) {
+		if (m_RemovedDelegate != null) m_RemovedDelegate(key);
 	}
 	
 	internal _IStateEvents_SinkHelper() {
@@ -75,10 +75,8 @@ internal sealed partial class _IStateEvents_EventProvider : _IStateEvents_Event,
 
 	private void Init()
 	{
-		System.Runtime.InteropServices.ComTypes.IConnectionPoint tmp = null;
-		Guid tmpGuid = new Guid("EF112E80-9479-11D2-9B70-080009F9E9FD");
-		((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)m_wkConnectionPointContainer.Target).FindConnectionPoint(ref tmpGuid, out tmp);
-		m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)tmp;
+		Guid iid = typeof(_IStateEvents).GUID;
+		((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)m_wkConnectionPointContainer.Target).FindConnectionPoint(ref iid, out m_ConnectionPoint);
 		// A fresh list replaces any earlier one, so Init must run only while no sinks are
 		// registered, which the null check in add ensures.
 		m_aEventSinkHelpers = new ArrayList();
@@ -94,11 +92,9 @@ internal sealed partial class _IStateEvents_EventProvider : _IStateEvents_Event,
 			// Adding the same handler twice makes two sinks and two COM subscriptions; each later
 			// remove takes out one of them.
 			_IStateEvents_SinkHelper helper = new _IStateEvents_SinkHelper();
-			int cookie = 0;
 
 			// Advise may fail with a COM exception, and then no sink is added to the list.
-			m_ConnectionPoint.Advise(helper, out cookie);
-			helper.m_dwCookie = cookie;
+			m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
 			helper.m_ChangedDelegate = handler;
 			m_aEventSinkHelpers.Add(helper);
 		}
@@ -144,10 +140,7 @@ internal sealed partial class _IStateEvents_EventProvider : _IStateEvents_Event,
 			if (m_ConnectionPoint == null) Init();
 
 			_IStateEvents_SinkHelper helper = new _IStateEvents_SinkHelper();
-			int cookie = 0;
-
-			m_ConnectionPoint.Advise(helper, out cookie);
-			helper.m_dwCookie = cookie;
+			m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
 			helper.m_RemovedDelegate = handler;
 			m_aEventSinkHelpers.Add(helper);
 		}
@@ -229,10 +222,10 @@ public sealed class _IStatusEvents_SinkHelper : _IStatusEvents {
 	public _IStatusEvents_StatusChangedEventHandler m_StatusChangedDelegate;
 	public int m_dwCookie;
 	
-	public void StatusChanged (int a) {
+	public void StatusChanged (int newStatus) {
 		// The null check covers the time between Advise and the delegate assignment in
 		// add_StatusChanged.
-		if (m_StatusChangedDelegate != null) m_StatusChangedDelegate(a);
+		if (m_StatusChangedDelegate != null) m_StatusChangedDelegate(newStatus);
 	}
 	
 	internal _IStatusEvents_SinkHelper() {
@@ -249,10 +242,8 @@ internal sealed partial class _IStatusEvents_EventProvider : _IStatusEvents_Even
 
 	private void Init()
 	{
-		System.Runtime.InteropServices.ComTypes.IConnectionPoint tmp = null;
-		Guid tmpGuid = new Guid("3B2ED87E-1A96-11D3-8966-080009EC5684");
-		((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)m_wkConnectionPointContainer.Target).FindConnectionPoint(ref tmpGuid, out tmp);
-		m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)tmp;
+		Guid iid = typeof(_IStatusEvents).GUID;
+		((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)m_wkConnectionPointContainer.Target).FindConnectionPoint(ref iid, out m_ConnectionPoint);
 		m_aEventSinkHelpers = new ArrayList();
 	}
 
@@ -262,10 +253,7 @@ internal sealed partial class _IStatusEvents_EventProvider : _IStatusEvents_Even
 			if (m_ConnectionPoint == null) Init();
 
 			_IStatusEvents_SinkHelper helper = new _IStatusEvents_SinkHelper();
-			int cookie = 0;
-
-			m_ConnectionPoint.Advise(helper, out cookie);
-			helper.m_dwCookie = cookie;
+			m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
 			helper.m_StatusChangedDelegate = handler;
 			m_aEventSinkHelpers.Add(helper);
 		}
@@ -345,8 +333,8 @@ public sealed class _IMaskedEvents_SinkHelper : _IMaskedEvents {
 	
 	public int m_dwCookie;
 	
-	public void MaskedEvent (int a, int b) {
-		if (m_MaskedEventDelegate != null) m_MaskedEventDelegate(a, b);
+	public void MaskedEvent (int newStatus, int maskedEvent) {
+		if (m_MaskedEventDelegate != null) m_MaskedEventDelegate(newStatus, maskedEvent);
 	}
 	
 	internal _IMaskedEvents_SinkHelper() {
@@ -363,10 +351,8 @@ internal sealed partial class _IMaskedEvents_EventProvider : _IMaskedEvents_Even
 
 	private void Init()
 	{
-		System.Runtime.InteropServices.ComTypes.IConnectionPoint tmp = null;
-		Guid tmpGuid = new Guid("2B13356C-1DC9-11D3-8968-080009EC5684");
-		((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)m_wkConnectionPointContainer.Target).FindConnectionPoint(ref tmpGuid, out tmp);
-		m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)tmp;
+		Guid iid = typeof(_IMaskedEvents).GUID;
+		((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)m_wkConnectionPointContainer.Target).FindConnectionPoint(ref iid, out m_ConnectionPoint);
 		m_aEventSinkHelpers = new ArrayList();
 	}
 
@@ -376,10 +362,7 @@ internal sealed partial class _IMaskedEvents_EventProvider : _IMaskedEvents_Even
 			if (m_ConnectionPoint == null) Init();
 
 			_IMaskedEvents_SinkHelper helper = new _IMaskedEvents_SinkHelper();
-			int cookie = 0;
-
-			m_ConnectionPoint.Advise(helper, out cookie);
-			helper.m_dwCookie = cookie;
+			m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
 			helper.m_MaskedEventDelegate = handler;
 			m_aEventSinkHelpers.Add(helper);
 		}
@@ -470,10 +453,8 @@ internal sealed partial class _ISystemEvents_EventProvider : _ISystemEvents_Even
 
 	private void Init()
 	{
-		System.Runtime.InteropServices.ComTypes.IConnectionPoint tmp = null;
-		Guid tmpGuid = new Guid("39F63E4D-8B1F-11D3-A403-001083029AA3");
-		((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)m_wkConnectionPointContainer.Target).FindConnectionPoint(ref tmpGuid, out tmp);
-		m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)tmp;
+		Guid iid = typeof(_ISystemEvents).GUID;
+		((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)m_wkConnectionPointContainer.Target).FindConnectionPoint(ref iid, out m_ConnectionPoint);
 		m_aEventSinkHelpers = new ArrayList();
 	}
 
