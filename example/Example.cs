@@ -25,10 +25,10 @@ namespace SyreTec
             SyreTec.Stubs.Server.Register();
 
             var vector = new VsaDataVectorClass();
-            vector.SetDataCopy(new double[] { 1.25, 2.5, 3.75 }, 5, 0, 3, 3);
+            vector.SetDataCopy(new double[] { 1.25, 2.5, 3.75 }, (short)VarEnum.VT_R8, 0, 3, 3);
             vector.PushScan();
             vector.set_TimeAtScan(0, 0.25);
-            Console.WriteLine("scan at 0.3 s: {0}, its data as int: {1}", vector.get_ScanAtTime(0.3), string.Join(" ", (int[])vector.get_DataCopyAtScanAs(0, 3)));
+            Console.WriteLine("scan at 0.3 s: {0}, its data as int: {1}", vector.get_ScanAtTime(0.3), string.Join(" ", (int[])vector.get_DataCopyAtScanAs(0, (short)VarEnum.VT_I4)));
 
             var state = Events<_IStateEvents_Event>(vector);
             _IStateEvents_ChangedEventHandler changed = key => Console.WriteLine("state changed: " + key);

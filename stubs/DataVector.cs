@@ -1,9 +1,9 @@
 /*
  * Stand-in for the external application's data vector: not the application's object, but a small
- * working one. The data type code is a VARIANT type code (2 short, 3 int, 4 float, 5 double); a
- * complex vector holds two values (re, im) per point, and indexes count values, not points. The
- * alt data has the data's type and point count and a complex flag of its own. The same object is
- * the keyed state: items with mark, enable, set, get, protect and change flags.
+ * working one. The data type code is a VARIANT type code (VT_I2 short, VT_I4 int, VT_R4 float,
+ * VT_R8 double); a complex vector holds two values (re, im) per point, and indexes count values,
+ * not points. The alt data has the data's type and point count and a complex flag of its own. The
+ * same object is the keyed state: items with mark, enable, set, get, protect and change flags.
  */
 using System;
 using System.Collections;
@@ -32,12 +32,12 @@ namespace SyreTec.Stubs
 
         static Type TypeOf(short iDataType)
         {
-            switch (iDataType)
+            switch ((VarEnum)iDataType)
             {
-                case 2: return typeof(short);
-                case 3: return typeof(int);
-                case 4: return typeof(float);
-                case 5: return typeof(double);
+                case VarEnum.VT_I2: return typeof(short);
+                case VarEnum.VT_I4: return typeof(int);
+                case VarEnum.VT_R4: return typeof(float);
+                case VarEnum.VT_R8: return typeof(double);
             }
             throw Server.Error("Unknown data type " + iDataType);
         }
@@ -58,7 +58,7 @@ namespace SyreTec.Stubs
         readonly List<Scan> scans = new List<Scan>();
         readonly SortedDictionary<string, Item> items = new SortedDictionary<string, Item>(StringComparer.Ordinal);
         Array data, alt;
-        short dataType = 5;
+        short dataType = (short)VarEnum.VT_R8;
         bool complex, altComplex, enableChanged = true, enableRemoved = true;
         int locks, lastScanId;
 

@@ -31,7 +31,7 @@ namespace SyreTec.Tests
         {
             var values = new int[length];
             var pin = GCHandle.Alloc(values, GCHandleType.Pinned);
-            vector.GetDataCopy(pin.AddrOfPinnedObject().ToInt64(), 3, srcIndex, length);
+            vector.GetDataCopy(pin.AddrOfPinnedObject().ToInt64(), (short)VarEnum.VT_I4, srcIndex, length);
             pin.Free();
             return values;
         }
@@ -40,8 +40,8 @@ namespace SyreTec.Tests
         public void VectorDataIsSetCopiedAndHasAltData()
         {
             var vector = new VsaDataVectorClass();
-            vector.DataAllocate(3, 4, false);
-            vector.SetDataCopy(new[] { 7, 8 }, 3, 1, 2, 4);
+            vector.DataAllocate((short)VarEnum.VT_I4, 4, false);
+            vector.SetDataCopy(new[] { 7, 8 }, (short)VarEnum.VT_I4, 1, 2, 4);
             Assert.AreEqual(new[] { 0, 7, 8, 0 }, Read(vector, 0, 4));
             Assert.AreEqual(new[] { 8, 0 }, Read(vector, 2, 2));
 
@@ -62,7 +62,7 @@ namespace SyreTec.Tests
             var vector = new VsaDataVectorClass();
             for (int i = 0; i < 3; i++)
             {
-                vector.SetDataCopy(new[] { 1.5 * i }, 5, 0, 1, 1);
+                vector.SetDataCopy(new[] { 1.5 * i }, (short)VarEnum.VT_R8, 0, 1, 1);
                 vector.PushScan();
                 vector.set_TimeAtScan(i, 0.5 * i);
             }
@@ -72,7 +72,7 @@ namespace SyreTec.Tests
             Assert.AreEqual(1, vector.ScanAtDuration(ref duration, 0, 3));
             Assert.AreEqual(0.5, duration);
             Assert.AreEqual(2, vector.get_ScanAtId(3));
-            Assert.AreEqual(new float[] { 3 }, vector.get_DataCopyAtScanAs(2, 4));
+            Assert.AreEqual(new float[] { 3 }, vector.get_DataCopyAtScanAs(2, (short)VarEnum.VT_R4));
             vector.ClearScans();
             Assert.AreEqual(-1, vector.get_ScanAtId(3));
         }
@@ -119,9 +119,9 @@ namespace SyreTec.Tests
             Assert.AreEqual(new[] { "count", "gain" }, other.Keys());
             Assert.IsTrue(other.get_Protect("gain"));
 
-            state.ItemArrayDataSet("samples", 3, 2);
+            state.ItemArrayDataSet("samples", (short)VarEnum.VT_I4, 2);
             state.get_AccessPointer("samples");
-            state.ItemArrayDataSet("samples", 3, 3);
+            state.ItemArrayDataSet("samples", (short)VarEnum.VT_I4, 3);
             Assert.IsTrue(state.get_IsArray("samples"));
             Marshal.WriteInt32(new IntPtr(state.get_AccessPointer("samples")), 4, 9);
             state.UnaccessPointer("samples");
