@@ -30,8 +30,7 @@ namespace SyreTec
     public interface IVsaStepEdit : _IVsaStepEdit { }
 
     /// <summary>
-    /// No caller uses a member of it; the first commit does not state its IID, so the Guid is the
-    /// library's own.
+    /// No caller uses a member of it; no IID is known for it, so the Guid is the library's own.
     /// </summary>
     [ComImport, Guid("80A13DB8-C777-4CCA-95A7-8514A3E1650C"), InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
     public interface IEventMask { }

@@ -1,7 +1,7 @@
 /*
  * Declares the keyed-state interface that VsaDataVectorClass implements and that CopyTo, CopyMarkTo
  * and CopyRemoveTo take: the class's state members in the same order, so the vtable slots match.
- * The first commit does not state this interface's IID, so the Guid here is the library's own.
+ * No IID is known for this interface, so the Guid here is the library's own.
  */
 using System.Collections;
 using System.Runtime.CompilerServices;
